@@ -1,0 +1,14 @@
+using System;
+using System.Windows.Forms;
+using FlickrDownloader;
+
+// Opens the slideshow wizard, which the program's own window does not reach, as its caller would.
+static class Program
+{
+    [STAThread]
+    static void Main()
+    {
+        Application.EnableVisualStyles();
+        new CreateSlideshowForm().ShowDialog();
+    }
+}
