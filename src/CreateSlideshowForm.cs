@@ -748,7 +748,7 @@ namespace FlickrDownloader
                 if (txtAudioFile.Text.Length > 0)
                 {
                     string audio = Path.GetFileName(txtAudioFile.Text);
-                    s += "&audio=http://www.yourwebsite/" + audio;
+                    s += "&audio=http://www.yourwebsite.com/" + audio;
                 }
             }
 

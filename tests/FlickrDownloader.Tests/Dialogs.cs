@@ -12,8 +12,8 @@ namespace FlickrDownloader.Tests
     /// <summary>
     /// Answers the modal forms that the code under test opens, in order, as a user would: under
     /// Mono a message box and a file dialog are Forms in Application.OpenForms, and this timer
-    /// ticks inside their modal loop. A message box gets the button named by the next answer; a
-    /// file dialog gets the next answer typed as its file name, then Open.
+    /// ticks inside their modal loop. A file dialog gets the next answer typed as its file name,
+    /// then Open; any other modal form gets a click on the button that the next answer names.
     /// </summary>
     sealed class Dialogs : IDisposable
     {
@@ -32,24 +32,26 @@ namespace FlickrDownloader.Tests
 
         void Answer()
         {
-            foreach (Form form in new ArrayList(Application.OpenForms))
+            // The newest modal form is the one on top.
+            ArrayList forms = new ArrayList(Application.OpenForms);
+            forms.Reverse();
+            foreach (Form form in forms)
             {
                 if (!form.Modal || !form.Visible)
                     continue;
                 // An unexpected dialog is closed with its first button, and fails the test.
                 string answer = _Answers.Count > 0 ? _Answers.Dequeue() : null;
+                bool typed = false;
                 if (form.GetType().Name == "MessageBoxForm")
-                {
                     Messages.Add((string)Field(form, "msgbox_text"));
-                    Click(form, answer);
-                }
                 else
-                {
                     foreach (Control control in form.Controls)
                         if (control is ComboBox && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
+                        {
                             control.Text = answer;
-                    Click(form, "Open");
-                }
+                            typed = true;
+                        }
+                Click(form, typed ? "Open" : answer);
                 if (answer == null)
                     Messages.Add("unexpected dialog " + form.Text);
                 return;
