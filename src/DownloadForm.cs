@@ -158,8 +158,8 @@ namespace FlickrDownloader
             }
 
             // File names are later built by plain concatenation, so the folder must end in a
-            // backslash.
-            if (!this.folderTextBox.Text.EndsWith("\\"))
+            // backslash. An empty folder stays empty, so that it is asked for below.
+            if (this.folderTextBox.Text != "" && !this.folderTextBox.Text.EndsWith("\\"))
             {
                 this.folderTextBox.Text += "\\";
             }

@@ -8,7 +8,6 @@ static class Program
     [STAThread]
     static void Main()
     {
-        Application.EnableVisualStyles();
         new CreateSlideshowForm().ShowDialog();
     }
 }

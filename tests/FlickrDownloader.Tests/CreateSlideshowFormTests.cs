@@ -80,6 +80,7 @@ namespace FlickrDownloader.Tests
             Dialogs.Click(Get<Label>("lblMoveDown"));
             Assert.Equal(new[] { "Sea=c.jpg", "a=a.jpg", "b=b.jpg" }, Tracks());
             Assert.Equal("a", Get<TextBox>("txtPhotoTitle").Text);
+            Assert.Equal(Path.Combine(_Photos, "a.jpg"), Get<PictureBox>("picPreview").ImageLocation);
 
             Get<Button>("btnRemove").PerformClick();
             Assert.Equal(new[] { "c", "b" }, Listed());

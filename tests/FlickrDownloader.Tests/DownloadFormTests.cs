@@ -39,8 +39,13 @@ namespace FlickrDownloader.Tests
         /// <summary>Types the URL and the folder, clicks Download and answers its dialogs.</summary>
         List<string> Download(string url, bool allPages, params string[] answers)
         {
+            return Download(url, _Folder, allPages, answers);
+        }
+
+        List<string> Download(string url, string folder, bool allPages, params string[] answers)
+        {
             Get<TextBox>("urlTextBox").Text = url;
-            Get<TextBox>("folderTextBox").Text = _Folder;
+            Get<TextBox>("folderTextBox").Text = folder;
             Get<RadioButton>(allPages ? "allRadioButton" : "onlyRadioButton").Checked = true;
             using (Dialogs dialogs = new Dialogs(answers))
             {
@@ -73,6 +78,7 @@ namespace FlickrDownloader.Tests
         public void OnlyCurrentPageDownloadsThePhotosOfThatPage()
         {
             FivePhotos("ann");
+            File.WriteAllBytes(Path.Combine(_Folder, "1_a.jpg"), PhotoSite.Bytes("old", 15000));
 
             Assert.Empty(Download(Site + "ann/", false));
 
@@ -175,6 +181,7 @@ namespace FlickrDownloader.Tests
             Assert.StartsWith("Cannot open Flickr URL.", Download(Site + "nobody/", false, "OK").Single());
             Assert.Equal("Cannot find any photos.", Download(Site + "fay/", false, "OK").Single());
 
+            Assert.Equal("Please input a output folder.", Download(Site + "gus/", "", false, "OK").Single());
             Directory.Delete(_Folder);
             Assert.Equal("Please input a output folder.", Download(Site + "gus/", false, "OK").Single());
             Assert.False(Directory.Exists(_Folder));
