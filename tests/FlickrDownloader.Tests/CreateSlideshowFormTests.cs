@@ -56,57 +56,12 @@ namespace FlickrDownloader.Tests
 
         string[] Tracks()
         {
-            return ((System.Collections.Generic.List<Track>)Dialogs.Field(_Form, "_TrackList")).Select(t => t.title + "=" + Path.GetFileName(t.location)).ToArray();
+            return ((List<Track>)Dialogs.Field(_Form, "_TrackList")).Select(t => t.title + "=" + Path.GetFileName(t.location)).ToArray();
         }
 
         void Select(int index)
         {
             Get<ListBox>("lstPhotos").SelectedIndex = index;
-        }
-
-        [Fact]
-        public void Step1ReordersRetitlesAndRemovesPhotos()
-        {
-            AddPhotos("a.jpg", "b.jpg", "c.jpg");
-            Assert.Equal(new[] { "a", "b", "c" }, Listed());
-
-            Select(2);
-            Dialogs.Click(Get<Label>("lblMoveUp"));
-            Get<TextBox>("txtPhotoTitle").Text = "Sea";
-            Assert.Equal(new[] { "a", "c", "b" }, Listed());
-            Assert.Equal(new[] { "a=a.jpg", "Sea=c.jpg", "b=b.jpg" }, Tracks());
-
-            Select(0);
-            Dialogs.Click(Get<Label>("lblMoveDown"));
-            Assert.Equal(new[] { "Sea=c.jpg", "a=a.jpg", "b=b.jpg" }, Tracks());
-            Assert.Equal("a", Get<TextBox>("txtPhotoTitle").Text);
-            Assert.Equal(Path.Combine(_Photos, "a.jpg"), Get<PictureBox>("picPreview").ImageLocation);
-
-            Get<Button>("btnRemove").PerformClick();
-            Assert.Equal(new[] { "c", "b" }, Listed());
-            Assert.Equal(new[] { "Sea=c.jpg", "b=b.jpg" }, Tracks());
-            Get<Button>("btnRemove").PerformClick();
-            Assert.Equal(new[] { "Sea=c.jpg", "b=b.jpg" }, Tracks());
-        }
-
-        [Fact]
-        public void Step1MovesNothingPastTheEndsAndNeedsAPhotoToGoOn()
-        {
-            AddPhotos("a.jpg", "b.jpg");
-            Assert.True(Get<Button>("btnNext").Enabled);
-
-            Select(0);
-            Dialogs.Click(Get<Label>("lblMoveUp"));
-            Select(1);
-            Dialogs.Click(Get<Label>("lblMoveDown"));
-            Assert.Equal(new[] { "a=a.jpg", "b=b.jpg" }, Tracks());
-
-            Get<Button>("btnRemove").PerformClick();
-            Assert.True(Get<Button>("btnNext").Enabled);
-            Select(0);
-            Get<Button>("btnRemove").PerformClick();
-            Assert.Empty(Listed());
-            Assert.False(Get<Button>("btnNext").Enabled);
         }
 
         void Next()
@@ -158,6 +113,51 @@ namespace FlickrDownloader.Tests
         static string Variables(AxShockwaveFlash flash)
         {
             return string.Join(" ", new[] { "file", "width", "height", "backcolor", "shownavigation", "transition", "overstretch", "rotatetime" }.Select(flash.GetVariable));
+        }
+
+        [Fact]
+        public void Step1ReordersRetitlesAndRemovesPhotos()
+        {
+            AddPhotos("a.jpg", "b.jpg", "c.jpg");
+            Assert.Equal(new[] { "a", "b", "c" }, Listed());
+
+            Select(2);
+            Dialogs.Click(Get<Label>("lblMoveUp"));
+            Get<TextBox>("txtPhotoTitle").Text = "Sea";
+            Assert.Equal(new[] { "a", "c", "b" }, Listed());
+            Assert.Equal(new[] { "a=a.jpg", "Sea=c.jpg", "b=b.jpg" }, Tracks());
+
+            Select(0);
+            Dialogs.Click(Get<Label>("lblMoveDown"));
+            Assert.Equal(new[] { "Sea=c.jpg", "a=a.jpg", "b=b.jpg" }, Tracks());
+            Assert.Equal("a", Get<TextBox>("txtPhotoTitle").Text);
+            Assert.Equal(Path.Combine(_Photos, "a.jpg"), Get<PictureBox>("picPreview").ImageLocation);
+
+            Get<Button>("btnRemove").PerformClick();
+            Assert.Equal(new[] { "c", "b" }, Listed());
+            Assert.Equal(new[] { "Sea=c.jpg", "b=b.jpg" }, Tracks());
+            Get<Button>("btnRemove").PerformClick();
+            Assert.Equal(new[] { "Sea=c.jpg", "b=b.jpg" }, Tracks());
+        }
+
+        [Fact]
+        public void Step1MovesNothingPastTheEndsAndNeedsAPhotoToGoOn()
+        {
+            AddPhotos("a.jpg", "b.jpg");
+            Assert.True(Get<Button>("btnNext").Enabled);
+
+            Select(0);
+            Dialogs.Click(Get<Label>("lblMoveUp"));
+            Select(1);
+            Dialogs.Click(Get<Label>("lblMoveDown"));
+            Assert.Equal(new[] { "a=a.jpg", "b=b.jpg" }, Tracks());
+
+            Get<Button>("btnRemove").PerformClick();
+            Assert.True(Get<Button>("btnNext").Enabled);
+            Select(0);
+            Get<Button>("btnRemove").PerformClick();
+            Assert.Empty(Listed());
+            Assert.False(Get<Button>("btnNext").Enabled);
         }
 
         [Fact]
