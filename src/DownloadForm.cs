@@ -208,11 +208,15 @@ namespace FlickrDownloader
                     }
 
                     this.imageList.Clear();
-                    // Paging ends when a page fails to load or adds no new URL, so a page of only
-                    // duplicates also ends it. The loop stops after page 999 at most.
+                    // Paging ends on Stop, or when a page fails to load or adds no new URL, so a
+                    // page of only duplicates also ends it. The loop stops after page 999 at most.
                     for (int page = 1; page < 1000;page++ )
                     {
                         showLogMsg("Reading Flickr URL (page"+page.ToString()+")");
+                        if (this.stopButton.Enabled == false)
+                        {
+                            return;
+                        }
                         int size = this.imageList.Count;
                         // The count is taken before the read so a page that adds nothing can be
                         // detected.
@@ -342,7 +346,7 @@ namespace FlickrDownloader
                     string str1 = line;
                     string key = "<meta property=\"og:url\" content=\"";
                     idx = str1.IndexOf(key);
-                    if (idx <= 0)
+                    if (idx < 0)
                     {
                         continue;
                     }
@@ -501,12 +505,22 @@ namespace FlickrDownloader
                 client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(client_DownloadProgressChanged);
                 Uri uri = new Uri(url);
                 // The async download is waited on with a DoEvents loop so the form keeps painting
-                // and Stop can end the wait. When Stop ends the wait, the client may still be
-                // busy.
+                // and Stop can end the wait. After Stop the download is cancelled, if the progress
+                // handler has not done so, and the file is deleted, as it may hold only a part.
                 client.DownloadFileAsync(uri, filename);
                 while(client.IsBusy && this.stopButton.Enabled)
                 {
                     Application.DoEvents();
+                }
+                if (this.stopButton.Enabled == false)
+                {
+                    client.CancelAsync();
+                    while (client.IsBusy)
+                    {
+                        Application.DoEvents();
+                    }
+                    File.Delete(filename);
+                    return false;
                 }
                 if (File.Exists(filename))
                 {

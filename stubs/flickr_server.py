@@ -8,13 +8,14 @@ holds the full URL. Every answer is computed from PHOTOS_DIR:
   GET http://www.flickr.com/photos/PATH/ and .../PATH/pageN/
       a page of the photos of the folder PHOTOS_DIR/PATH (the bare URL is page 1)
   GET and HEAD http://live.staticflickr.com/PATH/FILE
-      the bytes of PHOTOS_DIR/PATH/FILE
+      the bytes of PHOTOS_DIR/PATH/FILE, sent at about 1 MB a second
   anything else: 404
 A photo is every file ID_SECRET_SIZE.jpg of one ID_SECRET in the folder, SIZE one of SIZES.
 """
 import os
 import re
 import sys
+import time
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import unquote, urlsplit
 
@@ -47,7 +48,7 @@ def photos(folder):
 def page_html(path, number, folder):
     listed = list(photos(folder).items())[(number - 1) * PER_PAGE:number * PER_PAGE]
     lines = ['<!DOCTYPE html>', '<html>', '<head>',
-             '    <meta property="og:url" content="http://www.flickr.com/photos/%s/">' % path,
+             '<meta property="og:url" content="http://www.flickr.com/photos/%s/">' % path,
              '</head>', '<body>', '<div class="photo-list">']
     for i, (photo, size) in enumerate(listed):
         url = 'http://live.staticflickr.com/%s/%s_%s.jpg' % (path, photo, size)
@@ -68,7 +69,12 @@ class Handler(BaseHTTPRequestHandler):
         self.send_header('Content-Length', str(len(body)))
         self.end_headers()
         if send_body:
-            self.wfile.write(body)
+            # Sent in parts at about 1 MB a second, as over a network, so a large photo takes a
+            # while to come.
+            for start in range(0, len(body), 65536):
+                if start:
+                    time.sleep(0.05)
+                self.wfile.write(body[start:start + 65536])
 
     def page(self, parts):
         if len(parts) < 2 or parts[0] != 'photos':

@@ -142,6 +142,25 @@ namespace FlickrDownloader.Tests
             Assert.Equal(3, Saved().Length);
         }
 
+        string _LogAtStop;
+
+        /// <summary>Clicks Stop once, at the first moment that the condition holds.</summary>
+        Timer StopWhen(Func<bool> condition)
+        {
+            Timer stopper = new Timer { Interval = 1 };
+            stopper.Tick += delegate
+            {
+                if (condition())
+                {
+                    stopper.Stop();
+                    _LogAtStop = Log();
+                    Get<Button>("stopButton").PerformClick();
+                }
+            };
+            stopper.Start();
+            return stopper;
+        }
+
         [Fact]
         public void StopAsksAndOnlyYesStops()
         {
@@ -150,23 +169,23 @@ namespace FlickrDownloader.Tests
             {
                 foreach (string file in Directory.GetFiles(_Folder))
                     File.Delete(file);
-                Timer stopper = new Timer { Interval = 1 };
-                stopper.Tick += delegate
-                {
-                    if (!Get<Button>("downloadButton").Enabled)
-                    {
-                        stopper.Stop();
-                        Get<Button>("stopButton").PerformClick();
-                    }
-                };
-                stopper.Start();
+                using (StopWhen(() => Log().Contains("(page1)")))
+                    Assert.Equal(new[] { "Do you want to stop?" }, Download(Site + "eve/", true, answer));
 
-                Assert.Equal(new[] { "Do you want to stop?" }, Download(Site + "eve/", false, answer));
-
-                stopper.Dispose();
-                Assert.Equal(answer == "Yes" ? 0 : 4, Saved().Length);
+                Assert.Equal(answer == "Yes" ? 0 : 5, Saved().Length);
+                // Yes reads no page after the one it came at.
+                Assert.Equal(answer == "Yes", Log() == _LogAtStop);
                 Assert.False(Get<Button>("stopButton").Enabled);
             }
+
+            // Yes while a photo is still coming keeps no part of it.
+            _Site.AddPhotos("eve/big", "9_z_b.jpg", 2000000);
+            string part = Path.Combine(_Folder, "9_z.jpg");
+            using (StopWhen(() => File.Exists(part) && new FileInfo(part).Length > 0))
+                Download(Site + "eve/big/", false, "Yes");
+
+            Assert.Empty(Saved());
+            Assert.EndsWith("Downloading photo (9_z)\nFailed\n", Log());
         }
 
         [Fact]
