@@ -592,7 +592,7 @@ namespace FlickrDownloader
                     {
                         // Only the file name is written, because CopyFiles puts the mp3 next to
                         // the HTML page.
-                        sw.Write("s1.addVariable('audio','" + Path.GetFileName(txtAudioFile.Text) + "');\n");
+                        sw.Write("s1.addVariable('audio','" + Path.GetFileName(txtAudioFile.Text).Replace("'", "\\'") + "');\n");
                     }
                 }
 
@@ -668,8 +668,8 @@ namespace FlickrDownloader
                     if (txtAudioFile.Text.Length > 0)
                     {
                         string s = Path.GetFileName(txtAudioFile.Text);
-                        // An existing file of that name is kept. After Publish has cleared the
-                        // folder, this only happens when a copied photo has the same file name.
+                        // An existing file of that name is kept: one from an earlier publish
+                        // that was not cleared, or a copied photo with the same file name.
                         if (!File.Exists(DestFolder + "\\" + s))
                         {
                             // copy audio file into the DestFolder
@@ -747,7 +747,7 @@ namespace FlickrDownloader
             {
                 if (txtAudioFile.Text.Length > 0)
                 {
-                    string audio = Path.GetFileName(txtAudioFile.Text);
+                    string audio = Path.GetFileName(txtAudioFile.Text).Replace("'", "%27");
                     s += "&audio=http://www.yourwebsite.com/" + audio;
                 }
             }
@@ -882,6 +882,7 @@ namespace FlickrDownloader
                     reg = parentKey.CreateSubKey(subKey);
 
                 reg.SetValue(valueName, value);
+                reg.Close();
 
                 return true;
             }
@@ -895,7 +896,7 @@ namespace FlickrDownloader
         /// <summary>
         /// Read the windows registry
         /// </summary>
-        private bool ReadRegistry(Microsoft.Win32.RegistryKey parentKey, string subKey, string valueName, object value)
+        private bool ReadRegistry(Microsoft.Win32.RegistryKey parentKey, string subKey, string valueName, ref object value)
         {
             try
             {
@@ -923,9 +924,11 @@ namespace FlickrDownloader
             // thread and blocks painting until it ends.
             lblPublish.Refresh();
 
+            // A folder that already holds files is emptied only when the user agrees; otherwise
+            // the slideshow's files are written over the same names and the rest are kept.
             if (!Directory.Exists(DestFolder))
                 Directory.CreateDirectory(DestFolder);
-            else
+            else if (Directory.GetFiles(DestFolder).Length > 0 && MessageBox.Show(this, "The folder \"" + DestFolder + "\" is not empty. Do you want to delete all its files?\n[Yes] to delete them, [No] to keep them.", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 DeleteFiles(DestFolder);
 
             // Each step runs only if the previous one succeeded, and the label names the first one
@@ -1014,7 +1017,10 @@ namespace FlickrDownloader
             }
             else
             {
-                SetScreenSaver(Application.StartupPath, @"C:\Windows", "scrsave.scr");
+                // Installed in the user's own data folder, which needs no administrator rights.
+                string scrFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\" + Application.ProductName;
+                Directory.CreateDirectory(scrFolder);
+                SetScreenSaver(Application.StartupPath, scrFolder, "scrsave.scr");
             }
 
             this.btnCreateFlashSlideshow.Enabled = true;
@@ -1097,8 +1103,8 @@ namespace FlickrDownloader
                 }
                 else
                 {
-                    // The preview runs the screensaver from the application folder, not the copy
-                    // installed in C:\Windows.
+                    // The preview runs the screensaver from the application folder, not the
+                    // installed copy.
                     System.Diagnostics.Process.Start(Application.StartupPath + @"\scrsave.scr");
                 }
             }

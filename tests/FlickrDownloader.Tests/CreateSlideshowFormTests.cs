@@ -16,7 +16,7 @@ namespace FlickrDownloader.Tests
     {
         readonly CreateSlideshowForm _Form = new CreateSlideshowForm();
         readonly string _Photos = Path.Combine(Path.GetTempPath(), "slideshow-photos-" + Guid.NewGuid().ToString("N"));
-        readonly string _WorkingFolder = Environment.CurrentDirectory;
+        readonly string _DataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
 
         public CreateSlideshowFormTests()
         {
@@ -30,7 +30,7 @@ namespace FlickrDownloader.Tests
         public void Dispose()
         {
             _Form.Dispose();
-            Environment.CurrentDirectory = _WorkingFolder;
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _DataHome);
             Directory.Delete(_Photos, true);
         }
 
@@ -251,7 +251,7 @@ namespace FlickrDownloader.Tests
         }
 
         [Fact]
-        public void PublishingAgainClearsTheFolderAndTakesTheMp3OnlyWithAudioOnAndAFile()
+        public void PublishingAgainClearsTheFolderOnlyOnYesAndTakesTheMp3OnlyWithAudioOnAndAFile()
         {
             AddPhotos("a.jpg");
             Next();
@@ -262,7 +262,9 @@ namespace FlickrDownloader.Tests
             Create();
             File.WriteAllText(Path.Combine(output, "old.txt"), "old");
 
-            Create();
+            Assert.Contains("not empty", Create("No").Single());
+            Assert.Contains("old.txt", Files(output));
+            Create("Yes");
             Assert.Equal(new[] { "a.jpg", "imagerotator.swf", "playlist.xml", "slideshow.htm", "swfobject.js" }, Files(output));
             Assert.DoesNotContain("audio", File.ReadAllText(Path.Combine(output, "slideshow.htm")));
 
@@ -270,25 +272,25 @@ namespace FlickrDownloader.Tests
             PickAudio();
             Get<CheckBox>("chkAudio").Checked = false;
             Next();
-            Create();
+            Create("Yes");
             Assert.DoesNotContain("song.mp3", Files(output));
             Assert.DoesNotContain("audio", Get<TextBox>("txtEmbedCode").Text);
         }
 
         /// <summary>
-        /// Under MONO_IOMAP=all the wizard's C:\Windows is the folder C:/Windows under the working
-        /// folder, which the tests make in a folder of their own.
+        /// The screensaver goes to the user's own data folder, which Mono takes from XDG_DATA_HOME:
+        /// the tests point it at a folder of their own, which they do not make.
         /// </summary>
         string ScreensaverStep()
         {
-            Environment.CurrentDirectory = _Photos;
-            string windows = Directory.CreateDirectory(Path.Combine(_Photos, "C:", "Windows")).FullName;
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(_Photos, "data"));
+            string installed = Path.Combine(_Photos, "data") + "\\" + Application.ProductName;
             AddPhotos("a.jpg");
             Next();
             ChooseStyle();
             Next();
             Get<RadioButton>("optScreensaver").Checked = true;
-            return windows;
+            return installed;
         }
 
         static RegistryKey Desktop()
@@ -299,18 +301,18 @@ namespace FlickrDownloader.Tests
         [Fact]
         public void ScreensaverCopiesItsSixFilesAndSetsTheRegistry()
         {
-            string windows = ScreensaverStep();
+            string installed = ScreensaverStep();
 
             Assert.Empty(Create());
 
             Assert.Equal("The screensaver was created and installed succesfully!", Get<Label>("lblPublish").Text);
-            Assert.Equal(new[] { "AxInterop.ShockwaveFlashObjects.dll", "Interop.ShockwaveFlashObjects.dll", "imagerotator.swf", "playlist.xml", "scrsave.scr", "settings.xml" }, Files(windows));
-            Assert.Equal(new[] { "a=" + Path.Combine(_Photos, "a.jpg") }, Playlist(windows));
+            Assert.Equal(new[] { "AxInterop.ShockwaveFlashObjects.dll", "Interop.ShockwaveFlashObjects.dll", "imagerotator.swf", "playlist.xml", "scrsave.scr", "settings.xml" }, Files(installed));
+            Assert.Equal(new[] { "a=" + Path.Combine(_Photos, "a.jpg") }, Playlist(installed));
             XNamespace xspf = "http://xspf.org/ns/0/";
-            Assert.Equal("playlist.xml 640 480 0xFFFFFF true fade fit 7", string.Join(" ", XDocument.Load(Path.Combine(windows, "settings.xml")).Descendants(xspf + "imageRotator").Elements().Select(e => e.Value)));
+            Assert.Equal("playlist.xml 640 480 0xFFFFFF true fade fit 7", string.Join(" ", XDocument.Load(Path.Combine(installed, "settings.xml")).Descendants(xspf + "imageRotator").Elements().Select(e => e.Value)));
             using (RegistryKey desktop = Desktop())
             {
-                Assert.Equal(@"C:\Windows\scrsave.scr", desktop.GetValue("SCRNSAVE.EXE"));
+                Assert.Equal(installed + @"\scrsave.scr", desktop.GetValue("SCRNSAVE.EXE"));
                 Assert.Equal("1", desktop.GetValue("ScreenSaveActive"));
             }
         }
@@ -318,7 +320,7 @@ namespace FlickrDownloader.Tests
         [Fact]
         public void ScreensaverWithAFileMissingIsNotInstalled()
         {
-            string windows = ScreensaverStep();
+            ScreensaverStep();
             using (RegistryKey desktop = Desktop())
             {
                 desktop.SetValue("SCRNSAVE.EXE", "before");
