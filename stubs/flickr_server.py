@@ -70,11 +70,14 @@ class Handler(BaseHTTPRequestHandler):
         self.end_headers()
         if send_body:
             # Sent in parts at about 1 MB a second, as over a network, so a large photo takes a
-            # while to come.
-            for start in range(0, len(body), 65536):
-                if start:
-                    time.sleep(0.05)
-                self.wfile.write(body[start:start + 65536])
+            # while to come; a client that stops the download hangs up.
+            try:
+                for start in range(0, len(body), 65536):
+                    if start:
+                        time.sleep(0.05)
+                    self.wfile.write(body[start:start + 65536])
+            except ConnectionError:
+                pass
 
     def page(self, parts):
         if len(parts) < 2 or parts[0] != 'photos':
