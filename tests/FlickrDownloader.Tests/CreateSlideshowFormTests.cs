@@ -283,8 +283,9 @@ namespace FlickrDownloader.Tests
         /// </summary>
         string ScreensaverStep()
         {
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(_Photos, "data"));
-            string installed = Path.Combine(_Photos, "data") + "\\" + Application.ProductName;
+            string dataHome = Path.Combine(_Photos, "data");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
+            string installed = dataHome + "\\" + Application.ProductName;
             AddPhotos("a.jpg");
             Next();
             ChooseStyle();
